@@ -1,0 +1,20 @@
+using System;
+
+namespace SQLite
+{
+    /// <summary>
+    /// Bit flags passed to SQLite when opening; the Protection values share bits, so combine at
+    /// most one.
+    /// </summary>
+    [Flags]
+    public enum SQLiteOpenFlags
+    {
+        ReadOnly = 1, ReadWrite = 2, Create = 4,
+        NoMutex = 0x8000, FullMutex = 0x10000,
+        SharedCache = 0x00020000, PrivateCache = 0x00040000,
+        ProtectionComplete = 0x00100000,
+        ProtectionCompleteUnlessOpen = 0x00200000,
+        ProtectionCompleteUntilFirstUserAuthentication = 0x00300000,
+        ProtectionNone = 0x00400000
+    }
+}

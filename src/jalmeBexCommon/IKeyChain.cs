@@ -1,11 +1,3 @@
-using Android.OS;
-using Android.Security;
-using Java.Security;
-using Java.Util;
-using Javax.Crypto;
-using Java.Math;
-using Java.Security.Spec;
-using Android.Content;
 using jalmeBexCommon.Controllers;
 
 namespace jalmeBexCommon

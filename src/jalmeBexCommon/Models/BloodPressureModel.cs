@@ -6,7 +6,7 @@ namespace jalmeBexCommon.Models
 	public class BloodPressureModel
 	{
 		[PrimaryKey, AutoIncrement]
-		public int Id { get; private set; }
+		public int Id { get; set; }
 		public bool Active { get; set; }
 		public int Systolic { get; set; }
 		public int Diastolic { get; set; }

@@ -8,7 +8,7 @@ namespace jalmeBexCommon.Models
 	public class HistoryModel
 	{
 		[PrimaryKey, AutoIncrement]
-		public int HistoryId { get; private set; }
+		public int HistoryId { get; set; }
 
 		public string ClinicId { get; set; }
 		public string ClinicName { get; set; }

@@ -29,6 +29,8 @@ namespace Tests
 			Service.Instance().Url = server.Url;
 		}
 
+		public string Url { get { return server.Url; } }
+
 		public static readonly ClinicModel Vestergade = new ClinicModel { ClinicId = "1001", Name = "Lægehuset Vestergade" };
 
 		public static LoginResult Login( ClinicModel clinic, string cpr, string password )

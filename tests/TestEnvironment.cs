@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Security.Cryptography;
 using System.Threading;
 using jalmeBexCommon;
 using jalmeBexCommon.Controllers;
@@ -14,8 +13,8 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// Points the app's settings at this machine: a database file of the tests' own, a key chain,
-	/// and a service URL where nothing listens until a test starts a server.
+	/// Points the app's settings at this machine: a database file of the tests' own, the app's key
+	/// chain, and a service URL where nothing listens until a test starts a server.
 	/// </summary>
 	public static class TestEnvironment
 	{
@@ -30,7 +29,7 @@ namespace Tests
 			}
 			initialized = true;
 			Constants.DbPath = Path.Combine( Path.GetTempPath(), "tests-" + Guid.NewGuid().ToString( "N" ) + ".db3" );
-			Constants.KeyChain = new TestKeyChain();
+			Constants.KeyChain = new zalneRia.KeyChain();
 			Service.Instance().Url = NothingListens;
 		}
 
@@ -60,26 +59,6 @@ namespace Tests
 				Assert.True( done.Wait( TimeSpan.FromSeconds( 30 ) ), "the worker did not finish" );
 			}
 			return outcome;
-		}
-
-		class TestKeyChain : IKeyChain
-		{
-			readonly byte[] key = NewBytes( 32 );
-			readonly byte[] iv = NewBytes( 16 );
-
-			public byte[] GetOrCreateKey() { return key; }
-
-			public byte[] GetOrCreateIv() { return iv; }
-
-			static byte[] NewBytes( int count )
-			{
-				var bytes = new byte[count];
-				using( var random = RandomNumberGenerator.Create() )
-				{
-					random.GetBytes( bytes );
-				}
-				return bytes;
-			}
 		}
 	}
 }

@@ -8,8 +8,8 @@ namespace zalneRia
 	/// </summary>
 	public class KeyChain : IKeyChain
 	{
-		private static string RijndaelKey = "<RIJNDAEL_KEY_BASE64>";
-		private static string RijndaelIV = "<RIJNDAEL_IV_BASE64>";
+		private static string RijndaelKey = "PoqeGrjreMYxN1LT9t9efkFZ01DVrd32cRF3uNj9+ac=";
+		private static string RijndaelIV = "RXzxI/KiPCQomXXJw4/q4w==";
 
 		/// <summary>
 		/// Decoded on every call, so each caller gets its own byte array.

@@ -134,6 +134,21 @@ namespace zalneRia {
 		
 		public class Drawable {
 			
+			// aapt resource value: 0x7f020016
+			public const int __checkbutton_checked__ = 2130837526;
+			
+			// aapt resource value: 0x7f020017
+			public const int __checkbutton_unchecked__ = 2130837527;
+			
+			// aapt resource value: 0x7f020018
+			public const int __navigationbar_backarrow__ = 2130837528;
+			
+			// aapt resource value: 0x7f020019
+			public const int __roundCornerMask__ = 2130837529;
+			
+			// aapt resource value: 0x7f02001a
+			public const int __whiteBackground__ = 2130837530;
+			
 			// aapt resource value: 0x7f020000
 			public const int background_gradient = 2130837504;
 			
@@ -169,6 +184,12 @@ namespace zalneRia {
 			
 			// aapt resource value: 0x7f02000b
 			public const int button_right = 2130837515;
+			
+			// aapt resource value: 0x7f02001b
+			public const int logud_icon = 2130837531;
+			
+			// aapt resource value: 0x7f02001c
+			public const int nav_bar_back_icon = 2130837532;
 			
 			// aapt resource value: 0x7f02000c
 			public const int valvivex_logo = 2130837516;
@@ -209,6 +230,9 @@ namespace zalneRia {
 		}
 		
 		public class Id {
+			
+			// aapt resource value: 0x7f0800cb
+			public const int __checkbutton__ = 2131230923;
 			
 			// aapt resource value: 0x7f080005
 			public const int appointmentDetailsDate = 2131230725;
@@ -324,8 +348,23 @@ namespace zalneRia {
 			// aapt resource value: 0x7f08001c
 			public const int appointmentPatientInstructions = 2131230748;
 			
+			// aapt resource value: 0x7f0800cc
+			public const int bt_addConsultationAppointmentCoworkerButton = 2131230924;
+			
+			// aapt resource value: 0x7f0800cd
+			public const int bt_profileDetailSaveButton = 2131230925;
+			
+			// aapt resource value: 0x7f0800ce
+			public const int bt_profilePasswordSaveButton = 2131230926;
+			
+			// aapt resource value: 0x7f0800cf
+			public const int button_prescriptionRequestRenewal = 2131230927;
+			
 			// aapt resource value: 0x7f08002b
 			public const int clinicDetailsAddress = 2131230763;
+			
+			// aapt resource value: 0x7f0800b5
+			public const int ClinicDetailsAddress = 2131230901;
 			
 			// aapt resource value: 0x7f080028
 			public const int clinicDetailsAddressGroup = 2131230760;
@@ -336,6 +375,15 @@ namespace zalneRia {
 			// aapt resource value: 0x7f08002a
 			public const int clinicDetailsAddressHintSpace = 2131230762;
 			
+			// aapt resource value: 0x7f0800b6
+			public const int ClinicDetailsAddressLayout = 2131230902;
+			
+			// aapt resource value: 0x7f0800b7
+			public const int ClinicDetailsDeleteFromHistoryButton = 2131230903;
+			
+			// aapt resource value: 0x7f0800c0
+			public const int ClinicdetailsDeleteFromHistoryLayout = 2131230912;
+			
 			// aapt resource value: 0x7f080035
 			public const int clinicDetailsDeleteHistoryButton = 2131230773;
 			
@@ -345,6 +393,9 @@ namespace zalneRia {
 			// aapt resource value: 0x7f080033
 			public const int clinicDetailsDeleteHistoryView = 2131230771;
 			
+			// aapt resource value: 0x7f0800b8
+			public const int ClinicDetailsLoginButton = 2131230904;
+			
 			// aapt resource value: 0x7f080031
 			public const int clinicDetailsLoginGroup = 2131230769;
 			
@@ -353,6 +404,9 @@ namespace zalneRia {
 			
 			// aapt resource value: 0x7f08002c
 			public const int clinicDetailsName = 2131230764;
+			
+			// aapt resource value: 0x7f0800b9
+			public const int ClinicDetailsName = 2131230905;
 			
 			// aapt resource value: 0x7f080032
 			public const int clinicDetailsNextButton = 2131230770;
@@ -368,6 +422,15 @@ namespace zalneRia {
 			
 			// aapt resource value: 0x7f08002f
 			public const int clinicDetailsPhoneHintSpace = 2131230767;
+			
+			// aapt resource value: 0x7f0800ba
+			public const int ClinicDetailsPhoneNumber = 2131230906;
+			
+			// aapt resource value: 0x7f0800bb
+			public const int ClinicDetailsPhoneNumberLayout = 2131230907;
+			
+			// aapt resource value: 0x7f0800d0
+			public const int clinicDetailsScrollView = 2131230928;
 			
 			// aapt resource value: 0x7f080026
 			public const int clinicDetailsSuperView = 2131230758;
@@ -387,8 +450,14 @@ namespace zalneRia {
 			// aapt resource value: 0x7f08003d
 			public const int clinicMenuAppointmentsButton = 2131230781;
 			
+			// aapt resource value: 0x7f0800bc
+			public const int ClinicMenuAppointmentsButton = 2131230908;
+			
 			// aapt resource value: 0x7f08003c
 			public const int clinicMenuConsultationsButton = 2131230780;
+			
+			// aapt resource value: 0x7f0800bd
+			public const int ClinicMenuConsultationsButton = 2131230909;
 			
 			// aapt resource value: 0x7f08003b
 			public const int clinicMenuMainView = 2131230779;
@@ -396,8 +465,17 @@ namespace zalneRia {
 			// aapt resource value: 0x7f08003e
 			public const int clinicMenuPrescriptionsButton = 2131230782;
 			
+			// aapt resource value: 0x7f0800be
+			public const int ClinicMenuPrescriptionsButton = 2131230910;
+			
 			// aapt resource value: 0x7f08003f
 			public const int clinicMenuProfileButton = 2131230783;
+			
+			// aapt resource value: 0x7f0800bf
+			public const int ClinicMenuProfileButton = 2131230911;
+			
+			// aapt resource value: 0x7f0800d1
+			public const int clinicMenuScrollView = 2131230929;
 			
 			// aapt resource value: 0x7f08003a
 			public const int clinicMenuSuperView = 2131230778;
@@ -513,6 +591,30 @@ namespace zalneRia {
 			// aapt resource value: 0x7f080061
 			public const int customSearchZipCode = 2131230817;
 			
+			// aapt resource value: 0x7f0800d2
+			public const int et_addConsultationMessage = 2131230930;
+			
+			// aapt resource value: 0x7f0800d3
+			public const int et_profileEmailInput = 2131230931;
+			
+			// aapt resource value: 0x7f0800d4
+			public const int et_profileHomeInput = 2131230932;
+			
+			// aapt resource value: 0x7f0800d5
+			public const int et_profileJobInput = 2131230933;
+			
+			// aapt resource value: 0x7f0800d6
+			public const int et_profileMobileInput = 2131230934;
+			
+			// aapt resource value: 0x7f0800d7
+			public const int et_profilePasswordCurrentInput = 2131230935;
+			
+			// aapt resource value: 0x7f0800d8
+			public const int et_profilePasswordNewInput = 2131230936;
+			
+			// aapt resource value: 0x7f0800d9
+			public const int et_profilePasswordRepeatInput = 2131230937;
+			
 			// aapt resource value: 0x7f080067
 			public const int listItemButton = 2131230823;
 			
@@ -522,6 +624,15 @@ namespace zalneRia {
 			// aapt resource value: 0x7f080066
 			public const int listItemHint = 2131230822;
 			
+			// aapt resource value: 0x7f0800da
+			public const int ll_addConsultationOuterView = 2131230938;
+			
+			// aapt resource value: 0x7f0800db
+			public const int ll_prescriptionRenewInnerView = 2131230939;
+			
+			// aapt resource value: 0x7f0800dc
+			public const int ll_profileActivity = 2131230940;
+			
 			// aapt resource value: 0x7f080079
 			public const int loginButton = 2131230841;
 			
@@ -530,6 +641,9 @@ namespace zalneRia {
 			
 			// aapt resource value: 0x7f08006a
 			public const int loginClinicName = 2131230826;
+			
+			// aapt resource value: 0x7f0800c1
+			public const int LoginClinicName = 2131230913;
 			
 			// aapt resource value: 0x7f08006f
 			public const int loginCprEditText = 2131230831;
@@ -546,8 +660,14 @@ namespace zalneRia {
 			// aapt resource value: 0x7f08006b
 			public const int loginGroup = 2131230827;
 			
+			// aapt resource value: 0x7f0800c2
+			public const int LoginLoginButton = 2131230914;
+			
 			// aapt resource value: 0x7f080069
 			public const int loginMainView = 2131230825;
+			
+			// aapt resource value: 0x7f0800c3
+			public const int LoginPassword = 2131230915;
 			
 			// aapt resource value: 0x7f080073
 			public const int loginPasswordEditText = 2131230835;
@@ -561,6 +681,9 @@ namespace zalneRia {
 			// aapt resource value: 0x7f080072
 			public const int loginPasswordSpace = 2131230834;
 			
+			// aapt resource value: 0x7f0800c4
+			public const int LoginRememberSocialSecurityNumber = 2131230916;
+			
 			// aapt resource value: 0x7f080077
 			public const int loginSaveCprCheckbox = 2131230839;
 			
@@ -573,8 +696,17 @@ namespace zalneRia {
 			// aapt resource value: 0x7f080076
 			public const int loginSaveCprSpace = 2131230838;
 			
+			// aapt resource value: 0x7f0800dd
+			public const int loginScrollView = 2131230941;
+			
+			// aapt resource value: 0x7f0800c5
+			public const int LoginSocialSecurityNumber = 2131230917;
+			
 			// aapt resource value: 0x7f080068
 			public const int loginSuperView = 2131230824;
+			
+			// aapt resource value: 0x7f0800de
+			public const int lv_prescriptionRenewPharmacyList = 2131230942;
 			
 			// aapt resource value: 0x7f0800af
 			public const int mainMenuMainView = 2131230895;
@@ -596,6 +728,15 @@ namespace zalneRia {
 			
 			// aapt resource value: 0x7f08007a
 			public const int navigationBar = 2131230842;
+			
+			// aapt resource value: 0x7f0800df
+			public const int navigationbar_left_container = 2131230943;
+			
+			// aapt resource value: 0x7f0800e0
+			public const int navigationbar_right_container = 2131230944;
+			
+			// aapt resource value: 0x7f0800e1
+			public const int navigationbar_title = 2131230945;
 			
 			// aapt resource value: 0x7f08007b
 			public const int navigationBarContainerLeft = 2131230843;
@@ -744,14 +885,68 @@ namespace zalneRia {
 			// aapt resource value: 0x7f08009d
 			public const int profileSuperView = 2131230877;
 			
+			// aapt resource value: 0x7f0800e2
+			public const int rl_prescriptionCanBePrescribedLayout = 2131230946;
+			
+			// aapt resource value: 0x7f0800e3
+			public const int rl_prescriptionPendingRenewRequestLayout = 2131230947;
+			
 			// aapt resource value: 0x7f0800ac
 			public const int spinnerButton = 2131230892;
 			
 			// aapt resource value: 0x7f0800ad
 			public const int spinnerItem = 2131230893;
 			
+			// aapt resource value: 0x7f0800e4
+			public const int sv_prescriptionRenewActivity = 2131230948;
+			
+			// aapt resource value: 0x7f0800e5
+			public const int sv_scrollview = 2131230949;
+			
+			// aapt resource value: 0x7f0800e6
+			public const int tv_addConsultationCharLeft = 2131230950;
+			
+			// aapt resource value: 0x7f0800e7
+			public const int tv_prescriptionDescription = 2131230951;
+			
+			// aapt resource value: 0x7f0800e8
+			public const int tv_prescriptionPendingRenewRequestDate = 2131230952;
+			
+			// aapt resource value: 0x7f0800e9
+			public const int tv_prescriptionStatus = 2131230953;
+			
+			// aapt resource value: 0x7f0800ea
+			public const int tv_prescriptionTitle = 2131230954;
+			
+			// aapt resource value: 0x7f0800eb
+			public const int view_navigationbar_shadow = 2131230955;
+			
+			// aapt resource value: 0x7f0800ec
+			public const int view_navigationbar_viewlayout = 2131230956;
+			
+			// aapt resource value: 0x7f0800ed
+			public const int view_prescriptionBlockingView = 2131230957;
+			
+			// aapt resource value: 0x7f0800c6
+			public const int WelcomeCustomSearchButton = 2131230918;
+			
+			// aapt resource value: 0x7f0800c7
+			public const int WelcomeHasClinicHistoryButton = 2131230919;
+			
+			// aapt resource value: 0x7f0800c8
+			public const int WelcomeNoClinicHistoryButton = 2131230920;
+			
+			// aapt resource value: 0x7f0800c9
+			public const int WelcomeNoClinicHistoryButtonLayout = 2131230921;
+			
+			// aapt resource value: 0x7f0800ee
+			public const int welcomeScrollView = 2131230958;
+			
 			// aapt resource value: 0x7f0800ae
 			public const int welcomeSuperView = 2131230894;
+			
+			// aapt resource value: 0x7f0800ca
+			public const int WelcomeText = 2131230922;
 			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -762,6 +957,18 @@ namespace zalneRia {
 		}
 		
 		public class Layout {
+			
+			// aapt resource value: 0x7f03001b
+			public const int __checkbutton_list_item__ = 2130903067;
+			
+			// aapt resource value: 0x7f03001c
+			public const int __navigationbar_button__ = 2130903068;
+			
+			// aapt resource value: 0x7f03001d
+			public const int __navigationbar_imagebutton__ = 2130903069;
+			
+			// aapt resource value: 0x7f030017
+			public const int AddConsultation = 2130903063;
 			
 			// aapt resource value: 0x7f030000
 			public const int AppointmentDetails = 2130903040;
@@ -814,14 +1021,23 @@ namespace zalneRia {
 			// aapt resource value: 0x7f030010
 			public const int PrescriptionDetails = 2130903056;
 			
+			// aapt resource value: 0x7f030018
+			public const int PrescriptionDetailsActivity = 2130903064;
+			
 			// aapt resource value: 0x7f030011
 			public const int PrescriptionList = 2130903057;
 			
 			// aapt resource value: 0x7f030012
 			public const int PrescriptionRenew = 2130903058;
 			
+			// aapt resource value: 0x7f030019
+			public const int PrescriptionRenewActivity = 2130903065;
+			
 			// aapt resource value: 0x7f030013
 			public const int Profile = 2130903059;
+			
+			// aapt resource value: 0x7f03001a
+			public const int ProfileActivity = 2130903066;
 			
 			// aapt resource value: 0x7f030014
 			public const int SpinnerButton = 2130903060;
@@ -944,6 +1160,9 @@ namespace zalneRia {
 			// aapt resource value: 0x7f060022
 			public const int clinic_menu_logout_confirm = 2131099682;
 			
+			// aapt resource value: 0x7f060066
+			public const int clinicMenuLogoutButton = 2131099750;
+			
 			// aapt resource value: 0x7f06002b
 			public const int consultation_details_answer_hint = 2131099691;
 			
@@ -1004,6 +1223,33 @@ namespace zalneRia {
 			// aapt resource value: 0x7f06000a
 			public const int custom_search_text = 2131099658;
 			
+			// aapt resource value: 0x7f060067
+			public const int ld_forny_fejl = 2131099751;
+			
+			// aapt resource value: 0x7f060068
+			public const int ld_forny_success = 2131099752;
+			
+			// aapt resource value: 0x7f060069
+			public const int ld_forny_timeout = 2131099753;
+			
+			// aapt resource value: 0x7f06006a
+			public const int ld_forny_vaelgapotek = 2131099754;
+			
+			// aapt resource value: 0x7f06006b
+			public const int ld_henterapoteker = 2131099755;
+			
+			// aapt resource value: 0x7f06006c
+			public const int ld_henterapoteker_ditimeout = 2131099756;
+			
+			// aapt resource value: 0x7f06006d
+			public const int ld_henterapoteker_fejl = 2131099757;
+			
+			// aapt resource value: 0x7f06006e
+			public const int ld_vent = 2131099758;
+			
+			// aapt resource value: 0x7f06006f
+			public const int ld_verify = 2131099759;
+			
 			// aapt resource value: 0x7f06001c
 			public const int login_button = 2131099676;
 			
@@ -1054,6 +1300,21 @@ namespace zalneRia {
 			
 			// aapt resource value: 0x7f060009
 			public const int main_menu_gps_timeout = 2131099657;
+			
+			// aapt resource value: 0x7f060070
+			public const int nb_back = 2131099760;
+			
+			// aapt resource value: 0x7f060071
+			public const int nb_forny = 2131099761;
+			
+			// aapt resource value: 0x7f060072
+			public const int normalBackButton = 2131099762;
+			
+			// aapt resource value: 0x7f060073
+			public const int normalCancelButton = 2131099763;
+			
+			// aapt resource value: 0x7f060074
+			public const int normalOkButton = 2131099764;
 			
 			// aapt resource value: 0x7f060048
 			public const int prescription_details_name_hint = 2131099720;
@@ -1147,6 +1408,18 @@ namespace zalneRia {
 			
 			// aapt resource value: 0x7f060062
 			public const int progress_title = 2131099746;
+			
+			// aapt resource value: 0x7f060075
+			public const int welcomeSearchCouldNotGetLocationMessage = 2131099765;
+			
+			// aapt resource value: 0x7f060076
+			public const int welcomeSearchProgressMessage = 2131099766;
+			
+			// aapt resource value: 0x7f060077
+			public const int welcomeSearchProgressTitle = 2131099767;
+			
+			// aapt resource value: 0x7f060078
+			public const int welcomeSearchTimeoutMessage = 2131099768;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -2,6 +2,7 @@
 // It records each tracked event and timing in memory and sends nothing anywhere.
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 
 namespace Xamarin
 {
@@ -16,6 +17,23 @@ namespace Xamarin
 		public static List<string> Events
 		{
 			get { lock( RecordLock ) { return new List<string>( events ); } }
+		}
+
+		/// <summary>
+		/// Raised when a crash report from an earlier run waits to be sent; none ever does here.
+		/// </summary>
+#pragma warning disable 67
+		public static event EventHandler<bool> HasPendingCrashReport;
+#pragma warning restore 67
+
+		public static void Initialize( string apiKey, Android.Content.Context appContext )
+		{
+			Record( "Initialize" );
+		}
+
+		public static Task PurgePendingCrashReports()
+		{
+			return Task.FromResult( 0 );
 		}
 
 		public static void Track( string trackIdentifier, IDictionary<string, string> table = null )

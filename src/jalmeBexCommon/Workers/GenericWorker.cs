@@ -8,7 +8,8 @@ namespace jalmeBexCommon.Workers
 	/// Runs Execute in the background and reports the outcome on the thread that called Start,
 	/// through its SynchronizationContext, or directly on the background thread where it has none.
 	/// A transport failure (WebException) counts as a timeout, any other exception as an error;
-	/// finallyAction runs last, whatever the outcome.
+	/// finallyAction runs last, whatever the outcome. The context is told of the work under way
+	/// (OperationStarted) until the callbacks have run.
 	/// </summary>
 	public abstract class GenericWorker<T>
 	{
@@ -17,6 +18,10 @@ namespace jalmeBexCommon.Workers
 		public void Start( Action<T> success, Action error, Action timeout, Action finallyAction )
 		{
 			var context = SynchronizationContext.Current;
+			if( context != null )
+			{
+				context.OperationStarted();
+			}
 			ThreadPool.QueueUserWorkItem( state => {
 				Action outcome;
 				try
@@ -45,7 +50,16 @@ namespace jalmeBexCommon.Workers
 				};
 				if( context != null )
 				{
-					context.Post( ignored => report(), null );
+					context.Post( ignored => {
+						try
+						{
+							report();
+						}
+						finally
+						{
+							context.OperationCompleted();
+						}
+					}, null );
 				}
 				else
 				{

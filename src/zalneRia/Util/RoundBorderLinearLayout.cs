@@ -3,7 +3,6 @@ using Android.Util;
 using Android.Widget;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Android.Graphics.Drawables.Shapes;
 
 namespace zalneRia.util
 {

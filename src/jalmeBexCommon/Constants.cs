@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-namespace jalmeBexCommon.Util
+namespace jalmeBexCommon
 {
 	public static class Constants
 	{

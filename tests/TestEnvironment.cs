@@ -35,28 +35,37 @@ namespace Tests
 
 		/// <summary>
 		/// Runs a worker to its end and tells which callback came ("success", "error" or "timeout").
+		/// The callbacks run on the worker's thread, whatever main thread the device set up here.
 		/// </summary>
 		public static string Run<T>( GenericWorker<T> worker, out T result )
 		{
-			var outcome = "";
 			var value = default(T);
-			using( var done = new ManualResetEventSlim() )
-			{
-				worker.Start( r => { value = r; outcome = "success"; }, () => outcome = "error",
-					() => outcome = "timeout", done.Set );
-				Assert.True( done.Wait( TimeSpan.FromSeconds( 30 ) ), "the worker did not finish" );
-			}
+			var outcome = Wait( ( tell, done ) => worker.Start( r => { value = r; tell( "success" ); }, () => tell( "error" ), () => tell( "timeout" ), done ) );
 			result = value;
 			return outcome;
 		}
 
 		public static string Run( VoidWorker worker )
 		{
+			return Wait( ( tell, done ) => worker.Start( () => tell( "success" ), () => tell( "error" ), () => tell( "timeout" ), done ) );
+		}
+
+		static string Wait( Action<Action<string>, Action> start )
+		{
 			var outcome = "";
-			using( var done = new ManualResetEventSlim() )
+			var mainThread = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext( null );
+			try
 			{
-				worker.Start( () => outcome = "success", () => outcome = "error", () => outcome = "timeout", done.Set );
-				Assert.True( done.Wait( TimeSpan.FromSeconds( 30 ) ), "the worker did not finish" );
+				using( var done = new ManualResetEventSlim() )
+				{
+					start( o => outcome = o, done.Set );
+					Assert.True( done.Wait( TimeSpan.FromSeconds( 30 ) ), "the worker did not finish" );
+				}
+			}
+			finally
+			{
+				SynchronizationContext.SetSynchronizationContext( mainThread );
 			}
 			return outcome;
 		}

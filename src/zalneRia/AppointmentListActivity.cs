@@ -77,12 +77,13 @@ namespace zalneRia
 		private void confirmDelete (Appointment appointment)
 		{
 			ActivityUtil.messageBox (this, 0, Resource.String.appointment_details_confirm_delete, () => {
-				progressDialog = ProgressDialog.Show (this, GetString (Resource.String.progress_title), GetString (Resource.String.progress_message), true);
+				// A dialog of its own: the list fetched after the deletion shows the shared one.
+				ProgressDialog deletingDialog = ProgressDialog.Show (this, GetString (Resource.String.progress_title), GetString (Resource.String.progress_message), true);
 				new DeleteAppointmentPerformer (AppSessionProvider.GetExpectNotNull (), appointment).Start (
 					() => appointmentDeleteEnded (Resource.String.appointment_details_delete_ok),
 					() => appointmentDeleteEnded (Resource.String.appointment_details_delete_error),
 					() => ActivityUtil.alertBox (this, Resource.String.appointment_details_delete_timeout),
-					() => progressDialog.Dismiss ());
+					() => deletingDialog.Dismiss ());
 			}, Resource.String.button_yes, () => { }, Resource.String.button_no);
 		}
 

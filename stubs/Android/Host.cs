@@ -110,10 +110,14 @@ namespace Android.App
 			return Directory.GetFiles( Path.Combine( resourceFolder, "drawable" ), name + ".*" ).FirstOrDefault();
 		}
 
+		/// <summary>
+		/// The activity comes to the front; the soft keyboard of the one before goes down.
+		/// </summary>
 		public static void Resume( Activity activity )
 		{
 			if( !activity.IsResumed )
 			{
+				KeyboardShown = false;
 				activity.IsResumed = true;
 				activity.CallOnResume();
 			}

@@ -4,7 +4,6 @@ using Android.App;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using zalneRia.Adapters;
 using zalneRia.Util;
 using jalmeBexCommon.Controllers;
 using jalmeBexCommon.WebService;
@@ -25,7 +24,6 @@ namespace zalneRia
 			{ AppointmentStatus.Cancelled, "Aflyst" },
 		};
 
-		private ProgressDialog progressDialog;
 		private List<Appointment> appointments;
 
 		protected override void OnCreate (Bundle bundle)
@@ -42,32 +40,14 @@ namespace zalneRia
 			fetchAppointments ();
 		}
 
-		/// <summary>
-		/// No session means the user is not logged in, so the main screen is shown instead.
-		/// </summary>
 		private void fetchAppointments ()
 		{
-			AppSession session = AppSessionProvider.Get ();
-			if (session == null) {
-				showMainActivity ();
-				return;
-			}
-			progressDialog = ProgressDialog.Show (this, GetString (Resource.String.progress_title), GetString (Resource.String.progress_message), true);
-			new AppointmentListFetcher (session).Start (showAppointments,
-				() => ActivityUtil.finishActivityWithMessage (this, Resource.String.progress_error),
-				() => ActivityUtil.finishActivityWithMessage (this, Resource.String.progress_timeout),
-				() => progressDialog.Dismiss ());
-		}
-
-		private void showAppointments (List<Appointment> fetchedAppointments)
-		{
-			appointments = fetchedAppointments;
-			ListView listView = FindViewById<ListView> (Resource.Id.appointmentListListView);
-			listView.Adapter = new CaptionAndHintListAdapter<Appointment> (this, appointments,
-				a => a.StartTime.ToString ("d. MMMM yyyy kl. HH:mm").ToLower (),
-				a => (a.Employee != null ? a.Employee.Name : a.Subject) + ", " + STATUS_TEXTS [a.Status]);
-			listView.Visibility = appointments.Count > 0 ? ViewStates.Visible : ViewStates.Gone;
-			FindViewById (Resource.Id.appointmentListNoAppointments).Visibility = appointments.Count > 0 ? ViewStates.Gone : ViewStates.Visible;
+			ListScreenUtil.fetchForSession (this, session => new AppointmentListFetcher (session), fetched => {
+				appointments = fetched;
+				ListScreenUtil.showList (this, Resource.Id.appointmentListListView, Resource.Id.appointmentListNoAppointments, appointments,
+					a => a.StartTime.ToString ("d. MMMM yyyy kl. HH:mm").ToLower (),
+					a => (a.Employee != null ? a.Employee.Name : a.Subject) + ", " + STATUS_TEXTS [a.Status]);
+			});
 		}
 
 		/// <summary>
@@ -77,7 +57,6 @@ namespace zalneRia
 		private void confirmDelete (Appointment appointment)
 		{
 			ActivityUtil.messageBox (this, 0, Resource.String.appointment_details_confirm_delete, () => {
-				// A dialog of its own: the list fetched after the deletion shows the shared one.
 				ProgressDialog deletingDialog = ProgressDialog.Show (this, GetString (Resource.String.progress_title), GetString (Resource.String.progress_message), true);
 				new DeleteAppointmentPerformer (AppSessionProvider.GetExpectNotNull (), appointment).Start (
 					() => appointmentDeleteEnded (Resource.String.appointment_details_delete_ok),

@@ -5,7 +5,6 @@ using Android.Content;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using zalneRia.Adapters;
 using zalneRia.Util;
 using jalmeBexCommon.Presenter.Consultation;
 using jalmeBexCommon.Util;
@@ -58,22 +57,14 @@ namespace zalneRia
 		public void ShowConsultations (List<Consultation> fetchedConsultations)
 		{
 			consultations = fetchedConsultations;
-			ListView listView = FindViewById<ListView> (Resource.Id.consultationListListView);
-			listView.Adapter = new CaptionAndHintListAdapter<Consultation> (this, consultations,
+			ListScreenUtil.showList (this, Resource.Id.consultationListListView, Resource.Id.consultationListNoConsultations, consultations,
 				c => c.Employee != null ? c.Employee.Name : c.CreatedBy,
 				c => c.CreatedDate.ToString ("d. MMMM yyyy").ToLower () + (ConsultationUtil.IsAnswerUnreadByClient (c) ? " - nyt svar" : ""));
-			SetListVisible (true);
 		}
 
 		public void NoConsultationsFound ()
 		{
-			SetListVisible (false);
-		}
-
-		private void SetListVisible (bool visible)
-		{
-			FindViewById (Resource.Id.consultationListListView).Visibility = visible ? ViewStates.Visible : ViewStates.Gone;
-			FindViewById (Resource.Id.consultationListNoConsultations).Visibility = visible ? ViewStates.Gone : ViewStates.Visible;
+			ShowConsultations (new List<Consultation> ());
 		}
 
 		public void ShowConsultationDetailsView (Consultation consultation)

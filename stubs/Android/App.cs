@@ -56,7 +56,6 @@ namespace Android.Content
 	public enum ActivityFlags
 	{
 		ClearTop = 0x4000000,
-		NewTask = 0x10000000,
 	}
 
 	public class Intent
@@ -141,8 +140,6 @@ namespace Android.Content.PM
 {
 	public enum ScreenOrientation
 	{
-		Unspecified = -1,
-		Landscape = 0,
 		Portrait = 1,
 	}
 }
@@ -207,7 +204,6 @@ namespace Android.App
 		public string Title { get; set; }
 		public View ContentView { get { return content; } }
 		public View CurrentFocus { get; internal set; }
-		public bool IsFinishing { get; private set; }
 		public LayoutInflater LayoutInflater { get { return new LayoutInflater( this ); } }
 
 		internal bool IsResumed { get; set; }
@@ -264,7 +260,6 @@ namespace Android.App
 
 		public void Finish()
 		{
-			IsFinishing = true;
 			Host.Finish( this );
 		}
 	}

@@ -55,9 +55,7 @@ namespace Android.Graphics
 	{
 		public enum Mode
 		{
-			Clear,
 			DstOut,
-			SrcIn,
 		}
 	}
 
@@ -114,7 +112,6 @@ namespace Android.Locations
 	public class LocationManager
 	{
 		public const string GpsProvider = "gps";
-		public const string NetworkProvider = "network";
 
 		readonly List<ILocationListener> listeners = new List<ILocationListener>();
 		Location last;

@@ -22,7 +22,6 @@ namespace Android.App
 		public static readonly List<Intent> SentIntents = new List<Intent>();
 		public static readonly LocationManager Location = new LocationManager();
 		public static bool KeyboardShown { get; set; }
-		public static int KeyboardHides { get; set; }
 		public static Application App { get; private set; }
 		public static Looper MainLooper { get; private set; }
 

@@ -312,31 +312,23 @@ namespace Android.Views.InputMethods
 	public enum HideSoftInputFlags
 	{
 		None = 0,
-		ImplicitOnly = 1,
-		NotAlways = 2,
 	}
 
 	public enum ImeAction
 	{
 		Unspecified = 0,
-		None = 1,
-		Go = 2,
-		Search = 3,
-		Send = 4,
-		Next = 5,
 		Done = 6,
 	}
 
 	public class InputMethodManager
 	{
 		/// <summary>
-		/// Hides the soft keyboard and counts the hide.
+		/// Hides the soft keyboard; true when it was up.
 		/// </summary>
 		public bool HideSoftInputFromWindow( IBinder windowToken, HideSoftInputFlags flags )
 		{
 			var wasShown = Host.KeyboardShown;
 			Host.KeyboardShown = false;
-			Host.KeyboardHides++;
 			return wasShown;
 		}
 	}

@@ -283,14 +283,7 @@ namespace Android.Widget
 		{
 		}
 
-		public Context Context { get { return context; } }
-
 		public override int Count { get { return objects.Count; } }
-
-		public T GetItem( int position )
-		{
-			return objects[position];
-		}
 
 		public override View GetView( int position, View convertView, ViewGroup parent )
 		{

@@ -79,38 +79,24 @@ namespace Device
 					return;
 				case "type":
 					NoDialog( dialog );
-					var field = Find( Arg( args, 0 ) ) as EditText;
-					if( field == null )
-					{
-						throw new DeviceException( "not a text field: " + args[0] );
-					}
+					var field = Find<EditText>( Arg( args, 0 ), "a text field" );
 					field.Tap();
 					field.Text = Rest( line, 2 );
 					return;
 				case "done":
 					NoDialog( dialog );
-					var doneField = Find( Arg( args, 0 ) ) as TextView;
-					if( doneField == null )
-					{
-						throw new DeviceException( "not a text field: " + args[0] );
-					}
-					doneField.OnEditorAction( ImeAction.Done );
+					Find<EditText>( Arg( args, 0 ), "a text field" ).OnEditorAction( ImeAction.Done );
 					return;
 				case "check":
 					NoDialog( dialog );
-					var box = Find( Arg( args, 0 ) ) as CheckBox;
-					if( box == null )
-					{
-						throw new DeviceException( "not a check box: " + args[0] );
-					}
-					box.Tap();
+					Find<CheckBox>( Arg( args, 0 ), "a check box" ).Tap();
 					return;
 				case "row":
 				case "rowtap":
 					NoDialog( dialog );
-					var list = Find( Arg( args, 0 ) ) as ListView;
+					var list = Find<ListView>( Arg( args, 0 ), "a list" );
 					int row;
-					if( list == null || !int.TryParse( Arg( args, 1 ), out row ) || row < 0 || row >= list.Rows.Count )
+					if( !int.TryParse( Arg( args, 1 ), out row ) || row < 0 || row >= list.Rows.Count )
 					{
 						throw new DeviceException( "no such list row: " + string.Join( " ", args ) );
 					}
@@ -200,6 +186,16 @@ namespace Device
 			if( found == null )
 			{
 				throw new DeviceException( "no visible view " + idOrText );
+			}
+			return found;
+		}
+
+		static T Find<T>( string idOrText, string what ) where T : View
+		{
+			var found = Find( idOrText ) as T;
+			if( found == null )
+			{
+				throw new DeviceException( "not " + what + ": " + idOrText );
 			}
 			return found;
 		}

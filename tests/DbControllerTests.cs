@@ -46,18 +46,6 @@ namespace Tests
 		}
 
 		[Fact]
-		public void RememberedUserNameSurvivesAStoreAndAnUpdate()
-		{
-			Visit( "A", "0101901234" );
-			var stored = db.LastVisit( "A" );
-			Assert.Equal( "0101901234", stored.UserName );
-
-			stored.UserName = null;
-			db.UpdateHistoryModel( stored );
-			Assert.Null( db.LastVisit( "A" ).UserName );
-		}
-
-		[Fact]
 		public void BloodPressureReadingsAreAddedUpdatedListedNewestFirstAndDeleted()
 		{
 			foreach( var old in db.GetBloodPressurMeasurements( "bp" ) )

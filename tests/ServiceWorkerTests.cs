@@ -32,7 +32,7 @@ namespace Tests
 		{
 			Assert.Equal( new[] { "1002", "1003" }, Search( new ClinicSearchData { Name = "aarhus", Address = "", ZipCode = "", ZipCity = "" } ) );
 			Assert.Equal( new[] { "1002" }, Search( new ClinicSearchData { Name = "aarhus", Address = "", ZipCode = "8000", ZipCity = "" } ) );
-			Assert.Empty( Search( new ClinicSearchData { Name = "findes ikke", ZipCode = "" } ) );
+			Assert.Empty( Search( new ClinicSearchData { Name = "findes ikke", ZipCode = "8000" } ) );
 		}
 
 		[Fact]

@@ -149,8 +149,9 @@ namespace Android.App
 				if( existing != null )
 				{
 					Pause( Top );
-					BackStack.RemoveRange( BackStack.IndexOf( existing ) + 1, BackStack.Count - BackStack.IndexOf( existing ) - 1 );
-					Dialogs.Clear();
+					var above = BackStack.Skip( BackStack.IndexOf( existing ) + 1 ).ToList();
+					BackStack.RemoveAll( above.Contains );
+					Dialogs.RemoveAll( d => above.Contains( d.Context ) );
 					Resume( existing );
 					return;
 				}

@@ -211,11 +211,6 @@ namespace Android.Views
 			child.Parent = null;
 		}
 
-		public void RemoveAllViews()
-		{
-			children.ToList().ForEach( RemoveView );
-		}
-
 		public override View FindViewById( int id )
 		{
 			return base.FindViewById( id ) ?? children.Select( c => c.FindViewById( id ) ).FirstOrDefault( v => v != null );

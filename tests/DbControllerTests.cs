@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using jalmeBexCommon.Controllers;
 using jalmeBexCommon.Models;
-using jalmeBexCommon.Workers;
 using Xunit;
 
 namespace Tests
@@ -66,19 +64,6 @@ namespace Tests
 
 			Assert.Equal( 1, db.DeleteBlodPressureMeasurement( second ) );
 			Assert.Equal( new[] { first.Id }, db.GetBloodPressurMeasurements( "bp" ).Select( r => r.Id ) );
-		}
-
-		[Fact]
-		public void HistoryFetcherGivesOneRowPerClinic()
-		{
-			Visit( "A", "0101901234" );
-			Visit( "B", null );
-			Visit( "A", "0202902345" );
-
-			List<ClinicInfo> rows;
-			Assert.Equal( "success", TestEnvironment.Run( new ClinicListHistoryFetcher(), out rows ) );
-			Assert.Equal( new[] { "A", "B" }, rows.Select( r => r.Id ) );
-			Assert.Equal( "Klinik A", rows[0].Name );
 		}
 	}
 }

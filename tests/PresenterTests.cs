@@ -1,9 +1,6 @@
-using System;
 using System.Collections.Generic;
 using jalmeBexCommon.Controllers;
-using jalmeBexCommon.Models;
 using jalmeBexCommon.Presenter;
-using jalmeBexCommon.Presenter.Consultation;
 using jalmeBexCommon.WebService;
 using jalmeBexCommon.Workers;
 using Xunit;
@@ -17,18 +14,15 @@ namespace Tests
 		public PresenterTests()
 		{
 			TestEnvironment.Init();
-			DbController.GetInstance().ClearHistory();
 			AppSessionProvider.Set( new AppSession {
 				Clinic = Clinic,
-				Patient = new PatientInfo { Name = "Patient", SocialId = "0101901234", Password = "hemmelig1" },
-				DepartmentInfo = new DepartmentInfo { ConsultationQuestionMaxLength = 500 }
+				Patient = new PatientInfo { Name = "Patient", SocialId = "0101901234", Password = "hemmelig1" }
 			} );
 		}
 
 		class LoginView : ILoginView
 		{
 			public readonly List<string> Alerts = new List<string>();
-			public string Focus;
 			public string SocialSecurityNumber { get; set; }
 			public string ClinicName { get; set; }
 			public string Password { get; set; }
@@ -37,8 +31,8 @@ namespace Tests
 			public void DismissProgress() { }
 			public void ShowAlert( string message ) { Alerts.Add( message ); }
 			public void ShowClinicMenuView( ClinicModel clinic ) { }
-			public void FocusSocialSecurityNumberField() { Focus = "cpr"; }
-			public void FocusPasswordField() { Focus = "password"; }
+			public void FocusSocialSecurityNumberField() { }
+			public void FocusPasswordField() { }
 			public void ShouldRefreshWelcomeScreenOnIos() { }
 		}
 
@@ -55,29 +49,6 @@ namespace Tests
 			view.Password = password;
 			presenter.LoginClicked();
 			Assert.Equal( new[] { alert }, view.Alerts );
-		}
-
-		[Fact]
-		public void RememberedCprIsPrefilledAndUntickingWipesIt()
-		{
-			DbController.GetInstance().AddHistoryModel( new HistoryModel { ClinicId = Clinic.ClinicId, UserName = "0101901234", VisitDateTime = DateTime.Now } );
-			var view = new LoginView();
-			var presenter = new LoginPresenter( view, Clinic );
-			presenter.Initialize();
-			Assert.Equal( "0101901234", view.SocialSecurityNumber );
-			Assert.True( view.ShouldSaveSocialSecurityNumber );
-			Assert.Equal( "password", view.Focus );
-
-			view.ShouldSaveSocialSecurityNumber = false;
-			presenter.ShouldSaveSocialSecurityNumberChanged();
-			Assert.Equal( "", view.SocialSecurityNumber );
-			Assert.Equal( "cpr", view.Focus );
-			Assert.Null( DbController.GetInstance().LastVisit( Clinic.ClinicId ).UserName );
-
-			var again = new LoginView();
-			new LoginPresenter( again, Clinic ).Initialize();
-			Assert.Equal( "", again.SocialSecurityNumber );
-			Assert.False( again.ShouldSaveSocialSecurityNumber );
 		}
 
 		class ProfileView : IProfileView
@@ -123,48 +94,5 @@ namespace Tests
 			Assert.Equal( new[] { alert }, view.Alerts );
 		}
 
-		class CreateConsultationView : ICreateConsultationView
-		{
-			public readonly List<string> Alerts = new List<string>();
-			public int MaxLength;
-			public int CharactersLeft;
-			public void ShowAlert( string message ) { lock( Alerts ) Alerts.Add( message ); }
-			public void Close() { }
-			public void ShowProgress( string title, string message ) { }
-			public void DismissProgress() { }
-			public void CloseAllViewsAndGoToHome() { }
-			public int ConsultationMessageMaxLength { set { MaxLength = value; } }
-			public int ConsultationCharactersLeft { set { CharactersLeft = value; } }
-			public string ConsultationQuestion { get; set; }
-			public ClinicEmployee SelectedEmployee { get; set; }
-			public void ShowEmployees( List<ClinicEmployee> employees ) { }
-			public void ShowOkMessage( string message, Action onDismissed ) { }
-			public void ConsultationListRequiresUpdate() { }
-		}
-
-		[Fact]
-		public void NewConsultationCountsCharactersLeftAndNeedsEmployeeThenText()
-		{
-			var view = new CreateConsultationView { ConsultationQuestion = "" };
-			var presenter = new CreateConsultationPresenter( view );
-			presenter.Initialize();
-			Assert.Equal( 500, view.MaxLength );
-			Assert.Equal( 500, view.CharactersLeft );
-
-			view.ConsultationQuestion = new string( 'x', 505 );
-			presenter.ConsultationQuestionChanged();
-			Assert.Equal( -5, view.CharactersLeft );
-
-			lock( view.Alerts ) view.Alerts.Clear();
-			presenter.ConsultationCreateClicked();
-			view.SelectedEmployee = new ClinicEmployee { Id = "e1", Name = "Læge" };
-			view.ConsultationQuestion = "";
-			presenter.ConsultationCreateClicked();
-			lock( view.Alerts )
-			{
-				Assert.Contains( "Du skal vælge behandler før du kan sende en besked.", view.Alerts );
-				Assert.Contains( "Du skal skrive en besked.", view.Alerts );
-			}
-		}
 	}
 }

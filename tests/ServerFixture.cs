@@ -40,9 +40,9 @@ namespace Tests
 			return result;
 		}
 
-		public static AppSession Session( string cpr = "1111111111", string password = "hemmelig1" )
+		public static AppSession Session()
 		{
-			var login = Login( Vestergade, cpr, password );
+			var login = Login( Vestergade, "1111111111", "hemmelig1" );
 			return new AppSession { Clinic = Vestergade, AuthenticationGuid = login.Token, Patient = login.Patient, DepartmentInfo = login.DepartmentInfo };
 		}
 

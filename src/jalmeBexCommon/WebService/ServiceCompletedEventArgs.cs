@@ -7,462 +7,137 @@ namespace jalmeBexCommon.WebService
     // rethrows the call's error, if any, before handing out the return value.
 
     [DesignerCategory("code")]
-    public class AddAppointmentCompletedEventArgs : AsyncCompletedEventArgs
+    public abstract class ServiceCompletedEventArgs<T> : AsyncCompletedEventArgs
     {
         private readonly object[] results;
 
-        internal AddAppointmentCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        internal ServiceCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
         {
             this.results = results;
         }
 
-        public ePortalStatus Result
+        public T Result
         {
             get
             {
                 this.RaiseExceptionIfNecessary();
-                return ((ePortalStatus)(this.results[0]));
+                return ((T)(this.results[0]));
             }
         }
     }
 
-    [DesignerCategory("code")]
-    public class AddAppointmentsCompletedEventArgs : AsyncCompletedEventArgs
+    public class AddAppointmentCompletedEventArgs : ServiceCompletedEventArgs<ePortalStatus>
     {
-        private readonly object[] results;
-
-        internal AddAppointmentsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public ePortalStatus Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((ePortalStatus)(this.results[0]));
-            }
-        }
+        internal AddAppointmentCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class DeleteAppointmentCompletedEventArgs : AsyncCompletedEventArgs
+    public class AddAppointmentsCompletedEventArgs : ServiceCompletedEventArgs<ePortalStatus>
     {
-        private readonly object[] results;
-
-        internal DeleteAppointmentCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public ePortalStatus Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((ePortalStatus)(this.results[0]));
-            }
-        }
+        internal AddAppointmentsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GenerateSecurityGuidCompletedEventArgs : AsyncCompletedEventArgs
+    public class DeleteAppointmentCompletedEventArgs : ServiceCompletedEventArgs<ePortalStatus>
     {
-        private readonly object[] results;
-
-        internal GenerateSecurityGuidCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public string Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+        internal DeleteAppointmentCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GeocodeAddressCompletedEventArgs : AsyncCompletedEventArgs
+    public class GenerateSecurityGuidCompletedEventArgs : ServiceCompletedEventArgs<string>
     {
-        private readonly object[] results;
-
-        internal GeocodeAddressCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public string[] Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((string[])(this.results[0]));
-            }
-        }
+        internal GenerateSecurityGuidCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GetAppointmentCompletedEventArgs : AsyncCompletedEventArgs
+    public class GeocodeAddressCompletedEventArgs : ServiceCompletedEventArgs<string[]>
     {
-        private readonly object[] results;
-
-        internal GetAppointmentCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public Appointment[] Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((Appointment[])(this.results[0]));
-            }
-        }
+        internal GeocodeAddressCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GetAppointmentDatesCompletedEventArgs : AsyncCompletedEventArgs
+    public class GetAppointmentCompletedEventArgs : ServiceCompletedEventArgs<Appointment[]>
     {
-        private readonly object[] results;
-
-        internal GetAppointmentDatesCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public AppointmentDate[] Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((AppointmentDate[])(this.results[0]));
-            }
-        }
+        internal GetAppointmentCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GetAppointmentTypesCompletedEventArgs : AsyncCompletedEventArgs
+    public class GetAppointmentDatesCompletedEventArgs : ServiceCompletedEventArgs<AppointmentDate[]>
     {
-        private readonly object[] results;
-
-        internal GetAppointmentTypesCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public AppointmentType[] Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((AppointmentType[])(this.results[0]));
-            }
-        }
+        internal GetAppointmentDatesCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GetAvailableAppointmentsCompletedEventArgs : AsyncCompletedEventArgs
+    public class GetAppointmentTypesCompletedEventArgs : ServiceCompletedEventArgs<AppointmentType[]>
     {
-        private readonly object[] results;
-
-        internal GetAvailableAppointmentsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public Appointment[] Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((Appointment[])(this.results[0]));
-            }
-        }
+        internal GetAppointmentTypesCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GetClinicCompletedEventArgs : AsyncCompletedEventArgs
+    public class GetAvailableAppointmentsCompletedEventArgs : ServiceCompletedEventArgs<Appointment[]>
     {
-        private readonly object[] results;
-
-        internal GetClinicCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public ClinicModel Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((ClinicModel)(this.results[0]));
-            }
-        }
+        internal GetAvailableAppointmentsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GetClinicsByLocationCompletedEventArgs : AsyncCompletedEventArgs
+    public class GetClinicCompletedEventArgs : ServiceCompletedEventArgs<ClinicModel>
     {
-        private readonly object[] results;
-
-        internal GetClinicsByLocationCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public ClinicModel[] Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((ClinicModel[])(this.results[0]));
-            }
-        }
+        internal GetClinicCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GetClinicsByZipCodeCompletedEventArgs : AsyncCompletedEventArgs
+    public class GetClinicsByLocationCompletedEventArgs : ServiceCompletedEventArgs<ClinicModel[]>
     {
-        private readonly object[] results;
-
-        internal GetClinicsByZipCodeCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public ClinicModel[] Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((ClinicModel[])(this.results[0]));
-            }
-        }
+        internal GetClinicsByLocationCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GetClinicsCompletedEventArgs : AsyncCompletedEventArgs
+    public class GetClinicsByZipCodeCompletedEventArgs : ServiceCompletedEventArgs<ClinicModel[]>
     {
-        private readonly object[] results;
-
-        internal GetClinicsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public ClinicModel[] Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((ClinicModel[])(this.results[0]));
-            }
-        }
+        internal GetClinicsByZipCodeCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GetConsultationsCompletedEventArgs : AsyncCompletedEventArgs
+    public class GetClinicsCompletedEventArgs : ServiceCompletedEventArgs<ClinicModel[]>
     {
-        private readonly object[] results;
-
-        internal GetConsultationsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public Consultation[] Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((Consultation[])(this.results[0]));
-            }
-        }
+        internal GetClinicsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GetDepartmentInfoCompletedEventArgs : AsyncCompletedEventArgs
+    public class GetConsultationsCompletedEventArgs : ServiceCompletedEventArgs<Consultation[]>
     {
-        private readonly object[] results;
-
-        internal GetDepartmentInfoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public DepartmentInfo Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((DepartmentInfo)(this.results[0]));
-            }
-        }
+        internal GetConsultationsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GetEmployeeListCompletedEventArgs : AsyncCompletedEventArgs
+    public class GetDepartmentInfoCompletedEventArgs : ServiceCompletedEventArgs<DepartmentInfo>
     {
-        private readonly object[] results;
-
-        internal GetEmployeeListCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public ClinicEmployee[] Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((ClinicEmployee[])(this.results[0]));
-            }
-        }
+        internal GetDepartmentInfoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GetPatientInfoCompletedEventArgs : AsyncCompletedEventArgs
+    public class GetEmployeeListCompletedEventArgs : ServiceCompletedEventArgs<ClinicEmployee[]>
     {
-        private readonly object[] results;
-
-        internal GetPatientInfoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public PatientInfo Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((PatientInfo)(this.results[0]));
-            }
-        }
+        internal GetEmployeeListCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GetPharmaciesCompletedEventArgs : AsyncCompletedEventArgs
+    public class GetPatientInfoCompletedEventArgs : ServiceCompletedEventArgs<PatientInfo>
     {
-        private readonly object[] results;
-
-        internal GetPharmaciesCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public Pharmacy[] Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((Pharmacy[])(this.results[0]));
-            }
-        }
+        internal GetPatientInfoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GetPlannedAppointmentsCompletedEventArgs : AsyncCompletedEventArgs
+    public class GetPharmaciesCompletedEventArgs : ServiceCompletedEventArgs<Pharmacy[]>
     {
-        private readonly object[] results;
-
-        internal GetPlannedAppointmentsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public Appointment[] Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((Appointment[])(this.results[0]));
-            }
-        }
+        internal GetPharmaciesCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GetPrescriptionsCompletedEventArgs : AsyncCompletedEventArgs
+    public class GetPlannedAppointmentsCompletedEventArgs : ServiceCompletedEventArgs<Appointment[]>
     {
-        private readonly object[] results;
-
-        internal GetPrescriptionsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public Prescription[] Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((Prescription[])(this.results[0]));
-            }
-        }
+        internal GetPlannedAppointmentsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class GetUnreadConsultationCountCompletedEventArgs : AsyncCompletedEventArgs
+    public class GetPrescriptionsCompletedEventArgs : ServiceCompletedEventArgs<Prescription[]>
     {
-        private readonly object[] results;
-
-        internal GetUnreadConsultationCountCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public int Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
-        }
+        internal GetPrescriptionsCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class UpdateClientPasswordCompletedEventArgs : AsyncCompletedEventArgs
+    public class GetUnreadConsultationCountCompletedEventArgs : ServiceCompletedEventArgs<int>
     {
-        private readonly object[] results;
-
-        internal UpdateClientPasswordCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public ePortalStatus Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((ePortalStatus)(this.results[0]));
-            }
-        }
+        internal GetUnreadConsultationCountCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [DesignerCategory("code")]
-    public class UpdatePatientInfoCompletedEventArgs : AsyncCompletedEventArgs
+    public class UpdateClientPasswordCompletedEventArgs : ServiceCompletedEventArgs<ePortalStatus>
     {
-        private readonly object[] results;
+        internal UpdateClientPasswordCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+    }
 
-        internal UpdatePatientInfoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public ePortalStatus Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((ePortalStatus)(this.results[0]));
-            }
-        }
+    public class UpdatePatientInfoCompletedEventArgs : ServiceCompletedEventArgs<ePortalStatus>
+    {
+        internal UpdatePatientInfoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 }

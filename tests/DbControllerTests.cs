@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
+using jalmeBexCommon;
 using jalmeBexCommon.Controllers;
 using jalmeBexCommon.Models;
+using SQLite;
 using Xunit;
 
 namespace Tests
@@ -27,6 +29,11 @@ namespace Tests
 		{
 			Assert.Null( db.LastClinic );
 			Visit( "A", "0101901234" );
+			using( var file = new SQLiteConnection( Constants.DbPath ) )
+			{
+				Assert.DoesNotContain( "0101901234", file.QueryScalars<string>( "SELECT UserName FROM HistoryModel" ) );
+			}
+			Assert.Equal( "0101901234", db.LastVisit( "A" ).UserName );
 			Visit( "B", null );
 			Visit( "A", null );
 

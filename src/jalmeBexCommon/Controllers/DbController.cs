@@ -50,6 +50,7 @@ namespace jalmeBexCommon.Controllers
 		void InitializeDb()
 		{
 			Console.WriteLine( "Initializing db..." );
+			Connection.Close();
 			if( File.Exists( DbPath ) )
 			{
 				File.Delete( DbPath );

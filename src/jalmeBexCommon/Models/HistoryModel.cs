@@ -13,12 +13,15 @@ namespace jalmeBexCommon.Models
 		public string ClinicId { get; set; }
 		public string ClinicName { get; set; }
 
-		string _username;
+		// The UserName column holds the encrypted value; the plain UserName is never stored.
+		[Column( "UserName" )]
+		public string EncryptedUserName { get; set; }
 
+		[Ignore]
 		public string UserName
 		{
-			get { return AesHelper.Decrypt( Constants.KeyChain.GetOrCreateKey(), Constants.KeyChain.GetOrCreateIv(), _username ); }
-			set { _username = AesHelper.Encrypt( Constants.KeyChain.GetOrCreateKey(), Constants.KeyChain.GetOrCreateIv(), value ); }
+			get { return AesHelper.Decrypt( Constants.KeyChain.GetOrCreateKey(), Constants.KeyChain.GetOrCreateIv(), EncryptedUserName ); }
+			set { EncryptedUserName = AesHelper.Encrypt( Constants.KeyChain.GetOrCreateKey(), Constants.KeyChain.GetOrCreateIv(), value ); }
 		}
 
 		public DateTime VisitDateTime { get; set; }

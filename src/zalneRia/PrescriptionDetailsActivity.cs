@@ -100,7 +100,7 @@ namespace zalneRia
 		{
 			MainApplication.SetActivityData (PrescriptionRenewActivity.ACTIVITY_PARAM_PRESCRIPTION, prescription);
 			Intent intent = new Intent (this, typeof(PrescriptionRenewActivity));
-			StartActivity (intent);
+			StartActivityForResult (intent, 0);
 		}
 	}
 }

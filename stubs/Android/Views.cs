@@ -58,6 +58,7 @@ namespace Android.Views
 
 		public Context Context { get; private set; }
 		public int Id { get; set; }
+		public object Tag { get; set; }
 		public ViewStates Visibility { get; set; }
 		public ViewGroup Parent { get; internal set; }
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }

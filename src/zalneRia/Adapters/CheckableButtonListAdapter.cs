@@ -32,15 +32,16 @@ namespace zalneRia.Adapters
 			View view = convertView;
 			if (view == null) {
 				view = ((Activity)context).LayoutInflater.Inflate (Resource.Layout.__checkbutton_list_item__, null);
+				Button newButton = view.FindViewById <Button>(Resource.Id.__checkbutton__);
+				// One Click handler per inflated row; Tag holds the position the row shows now.
+				newButton.Click += delegate {
+					selectButton(newButton, buttons [(int)newButton.Tag]);
+				};
 			}
 			Button button = view.FindViewById <Button>(Resource.Id.__checkbutton__);
+			button.Tag = position;
 			button.Text = buttons [position].Caption;
 			button.SetCompoundDrawablesWithIntrinsicBounds (0, 0, buttons [position].Checked? Resource.Drawable.__checkbutton_checked__ : Resource.Drawable.__checkbutton_unchecked__, 0);
-			// A new Click handler is added each time the row is bound, so a recycled view carries
-			// several handlers.
-			button.Click += delegate {
-				selectButton(button, buttons [position]);
-			};
 			return view;
 		}
 

@@ -17,34 +17,37 @@ namespace zalneRia.util
 		}
 
 		public Bitmap getOrCreateBitmap() {
+			// The bitmap is held in a local until it is returned, so the collector cannot free it
+			// in between.
+			Bitmap bitmap = null;
 			if (weakReference == null) {
 				// A collection is forced before each new bitmap is created so freed memory is
 				// returned first.
 				GC.Collect ();
-				weakReference = new WeakReference (createBitmapDelegate ());
-			} else if (weakReference.Target == null || !weakReference.IsAlive) {
+				weakReference = new WeakReference (bitmap = createBitmapDelegate ());
+			} else if ((bitmap = weakReference.Target as Bitmap) == null || !weakReference.IsAlive) {
 				weakReference = null;
 				GC.Collect ();
-				weakReference = new WeakReference (createBitmapDelegate ());
+				weakReference = new WeakReference (bitmap = createBitmapDelegate ());
 			}
-			workaroundBugInXamarinWhereTargetPointsToGarbageCollectedJavaObject ();
-			return weakReference.Target as Bitmap;
+			return workaroundBugInXamarinWhereTargetPointsToGarbageCollectedJavaObject (bitmap);
 		}
 
 		/// <summary>
 		/// Reading Width throws if the target points at a freed Java bitmap; in that case the
 		/// bitmap is created again.
 		/// </summary>
-		private void workaroundBugInXamarinWhereTargetPointsToGarbageCollectedJavaObject ()
+		private Bitmap workaroundBugInXamarinWhereTargetPointsToGarbageCollectedJavaObject (Bitmap bitmap)
 		{
 			try {
-				int width = (weakReference.Target as Bitmap).Width;
+				int width = bitmap.Width;
 			} catch (Exception) {
 				System.Console.WriteLine ("EXCEPTION EXCEPTION EXCEPTION EXCEPTION EXCEPTION EXCEPTION EXCEPTION EXCEPTION EXCEPTION EXCEPTION ");
 				weakReference.Target = null;
 				GC.Collect ();
-				weakReference = new WeakReference (createBitmapDelegate ());
+				weakReference = new WeakReference (bitmap = createBitmapDelegate ());
 			}
+			return bitmap;
 		}
 	}
 }

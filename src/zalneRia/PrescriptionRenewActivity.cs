@@ -177,7 +177,7 @@ namespace zalneRia
 			AppSession session = AppSessionProvider.GetExpectNotNull ();
 			RequestPrescriptionData data = new RequestPrescriptionData () {Pharmacy = selectedPharmacy, Prescription = prescription};
 			RequestPrescriptionPerformer performer = new RequestPrescriptionPerformer (session, data);
-			progressDialog = ProgressDialog.Show (this, GetString (Resource.String.ld_vent), GetString (Resource.String.ld_henterapoteker), true);
+			progressDialog = ProgressDialog.Show (this, GetString (Resource.String.ld_vent), GetString (Resource.String.ld_forny_sender), true);
 			performer.Start (requestPrescriptionFinishedDelegate, requestPrescriptionErrorDelegate, requestPrescriptionTimeoutDelegate, finallyDelegate);
 		}
 	}

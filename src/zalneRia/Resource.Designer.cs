@@ -1226,6 +1226,9 @@ namespace zalneRia {
 			// aapt resource value: 0x7f060067
 			public const int ld_forny_fejl = 2131099751;
 			
+			// aapt resource value: 0x7f060079
+			public const int ld_forny_sender = 2131099769;
+			
 			// aapt resource value: 0x7f060068
 			public const int ld_forny_success = 2131099752;
 			
@@ -1408,6 +1411,9 @@ namespace zalneRia {
 			
 			// aapt resource value: 0x7f060062
 			public const int progress_title = 2131099746;
+			
+			// aapt resource value: 0x7f06007a
+			public const int welcomeHistoryErrorMessage = 2131099770;
 			
 			// aapt resource value: 0x7f060075
 			public const int welcomeSearchCouldNotGetLocationMessage = 2131099765;

@@ -101,13 +101,13 @@ namespace zalneRia
 		}
 
 		/// <summary>
-		/// All three failure callbacks do nothing, so a failed history fetch leaves the user on
-		/// this screen with no message.
+		/// A failed history fetch leaves the user on this screen with a message.
 		/// </summary>
 		void showMyClinicsActivity()
 		{
 			Action emptyErrorAction = () => { };
-			new ClinicListHistoryFetcher().Start(StartClinicListActivityWithClinics, emptyErrorAction, emptyErrorAction, emptyErrorAction);
+			Action errorAction = () => ActivityUtil.messageBox(this, 0, Resource.String.welcomeHistoryErrorMessage, emptyErrorAction);
+			new ClinicListHistoryFetcher().Start(StartClinicListActivityWithClinics, errorAction, errorAction, emptyErrorAction);
 		}
 
 		/// <summary>

@@ -55,10 +55,10 @@ namespace zalneRia
 		/// </summary>
 		public static bool GetActivityData<T>(string key, out T value)
 		{
-			object objektety;
-			var returvalue = app.ActivityData.TryGetValue(key, out objektety);
-			value = (T)objektety;
-			return returvalue;
+			object storedValue;
+			var found = app.ActivityData.TryGetValue(key, out storedValue);
+			value = (T)storedValue;
+			return found;
 		}
 
 		/// <summary>

@@ -61,8 +61,7 @@ namespace zalneRia
 
 			ClinicListCustomSearchFetcher clinicListCustomSearchFetcher = new ClinicListCustomSearchFetcher (clinicSearchData);
 
-			clinicListCustomSearchFetcher.Start (SearchFinished, 
-				new Action (SearchError), new Action (SearchTimeout), new Action (SearchFinally));
+			clinicListCustomSearchFetcher.Start (SearchFinished, SearchError, SearchTimeout, SearchFinally);
 		}
 		
 		private void SearchFinished (List<ClinicInfo> clinics)

@@ -14,16 +14,14 @@ namespace zalneRia
 		{
 			Resources resources = context.Resources;
 			DisplayMetrics metrics = resources.DisplayMetrics;
-			float px = dp * metrics.Density;
-			return px;
+			return dp * metrics.Density;
 		}
 
 		public static float convertPixelsToDp (float px, Context context)
 		{
 			Resources resources = context.Resources;
 			DisplayMetrics metrics = resources.DisplayMetrics;
-			float dp = px / metrics.Density;
-			return dp;
+			return px / metrics.Density;
 		}
 	}
 }

@@ -35,9 +35,9 @@ namespace zalneRia
 
                 // TickCount wraps about every 24.9 days, but int subtraction still gives the right
                 // difference across one wrap as long as the real gap is under that span.
-                int? elapsed = now - tickCount; // Duration in ms  
+                int elapsed = now - tickCount.Value; // Duration in ms
 
-                if (elapsed > LOGOUT_MILLIS && elapsed != null)
+                if (elapsed > LOGOUT_MILLIS)
                 {
                     Console.WriteLine("Timed out!");
                     showMainActivity();

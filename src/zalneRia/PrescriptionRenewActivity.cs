@@ -38,7 +38,7 @@ namespace zalneRia
 			ListView listView = FindViewById <ListView> (Resource.Id.lv_prescriptionRenewPharmacyList);
 			// Item clicks are routed to an empty handler; selection is handled by the buttons
 			// inside each row.
-			listView.ItemClick += delegate (object sender, AdapterView.ItemClickEventArgs e) {clickDelegate(sender, e);};
+			listView.ItemClick += clickDelegate;
 			setupActivity ();
 			// The navigation bar's extra button sends the renewal request.
 			ActivityUtil.setupNavigationBarWithDefaultBackButton (this, Resource.String.nb_forny, 0, () => {

@@ -69,8 +69,7 @@ namespace jalmeBexCommon.Controllers
 
 		public int AddHistoryModel( HistoryModel model )
 		{
-			var result = Connection.Insert( model );
-			return result;
+			return Connection.Insert( model );
 		}
 
 		public int UpdateHistoryModel( HistoryModel model )

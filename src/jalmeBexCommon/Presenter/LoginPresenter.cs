@@ -5,7 +5,6 @@ using jalmeBexCommon.Models;
 using jalmeBexCommon.Util;
 using jalmeBexCommon.WebService;
 using jalmeBexCommon.Workers;
-using Action = System.Action;
 
 namespace jalmeBexCommon.Presenter
 {
@@ -126,7 +125,7 @@ namespace jalmeBexCommon.Presenter
 			// The password is kept in the session so the profile screen can check the current
 			// password and send it when changing it.
 			session.Patient.Password = loginResult.LoginData.Password;
-			Controllers.AppSessionProvider.Set( session );
+			AppSessionProvider.Set( session );
 			view.ShowClinicMenuView( clinic );
 		}
 

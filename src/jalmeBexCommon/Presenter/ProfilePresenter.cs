@@ -21,7 +21,7 @@ namespace jalmeBexCommon.Presenter
 
 		public void Initialize()
 		{
-			var sessionOpt = Controllers.AppSessionProvider.Get();
+			var sessionOpt = AppSessionProvider.Get();
 			if (sessionOpt == null)
 			{
 				view.CloseAllViewsAndGoToHome();
@@ -72,11 +72,11 @@ namespace jalmeBexCommon.Presenter
 
 			view.ShowProgress( "", "Henter data..." );
 
-			new UpdatePatientInfoPerformer( Controllers.AppSessionProvider.GetExpectNotNull(), fetchedPatientInfo ).Start(
+			new UpdatePatientInfoPerformer( AppSessionProvider.GetExpectNotNull(), fetchedPatientInfo ).Start(
 				() => {
 					// The session copy is updated only after the server accepts, so other views
 					// keep the old values on failure.
-					var currentSession = Controllers.AppSessionProvider.GetExpectNotNull();
+					var currentSession = AppSessionProvider.GetExpectNotNull();
 					currentSession.Patient.Email = email;
 					currentSession.Patient.PhoneMobile = mobilePhone;
 					currentSession.Patient.PhoneWork = workPhone;

@@ -108,11 +108,10 @@ namespace jalmeBexCommon.Workers
 
         private string PerformLogin()
         {
-            string result = Service.Instance().GenerateSecurityGuid("YOUR-SERVICE-KEY",
+            return Service.Instance().GenerateSecurityGuid("YOUR-SERVICE-KEY",
                                        loginData.Clinic.ClinicId,
                                        loginData.SocialSecurityNumber,
                                        loginData.Password);
-            return result;
         }
     }
 }

@@ -5,9 +5,6 @@ using Android.Views.InputMethods;
 using Android.Widget;
 using System;
 
-
-using HideSoftInputFlags = Android.Views.InputMethods.HideSoftInputFlags;
-
 namespace zalneRia.Util
 {
 	/// <summary>

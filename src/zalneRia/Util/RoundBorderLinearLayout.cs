@@ -34,8 +34,8 @@ namespace zalneRia.util
 
 		private void generateBitMaps ()
 		{
-			childBitmapWeakReference = new BitmapWeakReference (new CreateBitmapDelegate (createChildBitmap));
-			maskBitmapWeakReference = new BitmapWeakReference (new CreateBitmapDelegate (createMaskBitmap));
+			childBitmapWeakReference = new BitmapWeakReference (createChildBitmap);
+			maskBitmapWeakReference = new BitmapWeakReference (createMaskBitmap);
 		}
 
 		public override void Draw (Canvas canvas)

@@ -19,7 +19,7 @@ namespace jalmeBexCommon.Presenter.Consultation
 
 		public void Initialize()
 		{
-			var sessionOpt = Controllers.AppSessionProvider.Get();
+			var sessionOpt = AppSessionProvider.Get();
 			if (sessionOpt == null)
 			{
 				view.CloseAllViewsAndGoToHome();

@@ -21,7 +21,7 @@ namespace jalmeBexCommon.Presenter.Consultation
 			// Reset so AConsultationWasMarkedAsRead can tell a finished fetch from one still
 			// pending.
 			consultations = null;
-			var sessionOpt = Controllers.AppSessionProvider.Get();
+			var sessionOpt = AppSessionProvider.Get();
 			if (sessionOpt == null)
 			{
 				view.CloseAllViewsAndGoToHome();

@@ -117,7 +117,7 @@ namespace zalneRia
 		private void ClinicFetched (ClinicModel fetchedClinicModel)
 		{
 			// The key has to match the one ClinicDetailsActivity reads its data from.
-			MainApplication.SetActivityData ("clinicDetailsActivity_clinic", fetchedClinicModel);
+			MainApplication.SetActivityData (ClinicDetailsActivity.ActivityParamClinic, fetchedClinicModel);
 			
 			StartActivity (typeof(ClinicDetailsActivity));
 		}

@@ -116,7 +116,7 @@ namespace zalneRia
 		/// </summary>
 		void StartClinicListActivityWithClinics(List<ClinicInfo> clinicInfos)
 		{
-			MainApplication.SetActivityData("clinicListActivity_clinicList", clinicInfos);
+			MainApplication.SetActivityData(ClinicListActivity.ACTIVITY_PARAM_CLINIC_LIST, clinicInfos);
 
 			Intent nextActivity = new Intent(this, typeof(ClinicListActivity));
 

@@ -4,14 +4,14 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// Jobs 8 to 11: the screens the clinic menu opens, through the device against the clinic
+	/// The screens the clinic menu opens, through the device against the clinic
 	/// service stand-in; each test class has a server of its own, since the tests change its data.
 	/// </summary>
-	public class ConsultationJobTests : IClassFixture<ServerFixture>
+	public class ConsultationScreenTests : IClassFixture<ServerFixture>
 	{
 		readonly ServerFixture server;
 
-		public ConsultationJobTests( ServerFixture server )
+		public ConsultationScreenTests( ServerFixture server )
 		{
 			this.server = server;
 		}
@@ -73,11 +73,11 @@ namespace Tests
 		}
 	}
 
-	public class PrescriptionJobTests : IClassFixture<ServerFixture>
+	public class PrescriptionScreenTests : IClassFixture<ServerFixture>
 	{
 		readonly ServerFixture server;
 
-		public PrescriptionJobTests( ServerFixture server )
+		public PrescriptionScreenTests( ServerFixture server )
 		{
 			this.server = server;
 		}
@@ -113,11 +113,11 @@ namespace Tests
 		}
 	}
 
-	public class AppointmentJobTests : IClassFixture<ServerFixture>
+	public class AppointmentScreenTests : IClassFixture<ServerFixture>
 	{
 		readonly ServerFixture server;
 
-		public AppointmentJobTests( ServerFixture server )
+		public AppointmentScreenTests( ServerFixture server )
 		{
 			this.server = server;
 		}
@@ -147,11 +147,11 @@ namespace Tests
 		}
 	}
 
-	public class ProfileJobTests : IClassFixture<ServerFixture>
+	public class ProfileScreenTests : IClassFixture<ServerFixture>
 	{
 		readonly ServerFixture server;
 
-		public ProfileJobTests( ServerFixture server )
+		public ProfileScreenTests( ServerFixture server )
 		{
 			this.server = server;
 		}

@@ -7,13 +7,13 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// Jobs 1 to 5: finding a clinic, through the device against the clinic service stand-in.
+	/// Finding a clinic, through the device against the clinic service stand-in.
 	/// </summary>
-	public class SearchJobTests : IClassFixture<ServerFixture>
+	public class SearchScreenTests : IClassFixture<ServerFixture>
 	{
 		readonly ServerFixture server;
 
-		public SearchJobTests( ServerFixture server )
+		public SearchScreenTests( ServerFixture server )
 		{
 			this.server = server;
 		}
@@ -118,13 +118,13 @@ namespace Tests
 	}
 
 	/// <summary>
-	/// Jobs 6, 7, 12 and 13: logging in and out, the menu, auto-logout and the soft keyboard.
+	/// Logging in and out, the menu, auto-logout and the soft keyboard.
 	/// </summary>
-	public class SessionJobTests : IClassFixture<ServerFixture>
+	public class SessionScreenTests : IClassFixture<ServerFixture>
 	{
 		readonly ServerFixture server;
 
-		public SessionJobTests( ServerFixture server )
+		public SessionScreenTests( ServerFixture server )
 		{
 			this.server = server;
 		}
